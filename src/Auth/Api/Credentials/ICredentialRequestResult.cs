@@ -4,6 +4,21 @@ using Android.Runtime;
 namespace Android.Gms.Auth.Api.Credentials
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialRequestResult']"
+	[global::Android.Runtime.Register ("com/google/android/gms/auth/api/credentials/CredentialRequestResult", "", "Android.Gms.Auth.Api.Credentials.ICredentialRequestResultInvoker")]
+	public partial interface ICredentialRequestResult : IJavaObject {
+
+		global::Android.Gms.Auth.Api.Credentials.Credential Credential {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialRequestResult']/method[@name='getCredential' and count(parameter)=0]"
+			[Register ("getCredential", "()Lcom/google/android/gms/auth/api/credentials/Credential;", "GetGetCredentialHandler:Android.Gms.Auth.Api.Credentials.ICredentialRequestResultInvoker, Android.Gms")] get;
+		}
+
+		global::Android.Gms.Common.Apis.Statuses Status {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialRequestResult']/method[@name='getStatus' and count(parameter)=0]"
+			[Register ("getStatus", "()Lcom/google/android/gms/common/api/Status;", "GetGetStatusHandler:Android.Gms.Auth.Api.Credentials.ICredentialRequestResultInvoker, Android.Gms")] get;
+		}
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialRequestResult']"
 	[global::Android.Runtime.Register ("com/google/android/gms/auth/api/credentials/CredentialRequestResult", DoNotGenerateAcw=true)]
 	[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 	internal partial class ICredentialRequestResultInvoker : global::Java.Lang.Object, global::Android.Gms.Auth.Api.Credentials.ICredentialRequestResult {

@@ -4,6 +4,27 @@ using Android.Runtime;
 namespace Android.Gms.Auth.Api.Credentials
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialsApi']"
+	[global::Android.Runtime.Register ("com/google/android/gms/auth/api/credentials/CredentialsApi", "", "Android.Gms.Auth.Api.Credentials.ICredentialsApiInvoker")]
+	public partial interface ICredentialsApi : IJavaObject {
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialsApi']/method[@name='delete' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.common.api.GoogleApiClient'] and parameter[2][@type='com.google.android.gms.auth.api.credentials.Credential']]"
+		[Register ("delete", "(Lcom/google/android/gms/common/api/GoogleApiClient;Lcom/google/android/gms/auth/api/credentials/Credential;)Lcom/google/android/gms/common/api/PendingResult;", "GetDelete_Lcom_google_android_gms_common_api_GoogleApiClient_Lcom_google_android_gms_auth_api_credentials_Credential_Handler:Android.Gms.Auth.Api.Credentials.ICredentialsApiInvoker, Android.Gms")]
+		global::Android.Gms.Common.Apis.IPendingResult Delete (global::Android.Gms.Common.Apis.IGoogleApiClient client, global::Android.Gms.Auth.Api.Credentials.Credential credential);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialsApi']/method[@name='disableAutoSignIn' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.common.api.GoogleApiClient']]"
+		[Register ("disableAutoSignIn", "(Lcom/google/android/gms/common/api/GoogleApiClient;)Lcom/google/android/gms/common/api/PendingResult;", "GetDisableAutoSignIn_Lcom_google_android_gms_common_api_GoogleApiClient_Handler:Android.Gms.Auth.Api.Credentials.ICredentialsApiInvoker, Android.Gms")]
+		global::Android.Gms.Common.Apis.IPendingResult DisableAutoSignIn (global::Android.Gms.Common.Apis.IGoogleApiClient client);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialsApi']/method[@name='request' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.common.api.GoogleApiClient'] and parameter[2][@type='com.google.android.gms.auth.api.credentials.CredentialRequest']]"
+		[Register ("request", "(Lcom/google/android/gms/common/api/GoogleApiClient;Lcom/google/android/gms/auth/api/credentials/CredentialRequest;)Lcom/google/android/gms/common/api/PendingResult;", "GetRequest_Lcom_google_android_gms_common_api_GoogleApiClient_Lcom_google_android_gms_auth_api_credentials_CredentialRequest_Handler:Android.Gms.Auth.Api.Credentials.ICredentialsApiInvoker, Android.Gms")]
+		global::Android.Gms.Common.Apis.IPendingResult Request (global::Android.Gms.Common.Apis.IGoogleApiClient client, global::Android.Gms.Auth.Api.Credentials.CredentialRequest request);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialsApi']/method[@name='save' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.common.api.GoogleApiClient'] and parameter[2][@type='com.google.android.gms.auth.api.credentials.Credential']]"
+		[Register ("save", "(Lcom/google/android/gms/common/api/GoogleApiClient;Lcom/google/android/gms/auth/api/credentials/Credential;)Lcom/google/android/gms/common/api/PendingResult;", "GetSave_Lcom_google_android_gms_common_api_GoogleApiClient_Lcom_google_android_gms_auth_api_credentials_Credential_Handler:Android.Gms.Auth.Api.Credentials.ICredentialsApiInvoker, Android.Gms")]
+		global::Android.Gms.Common.Apis.IPendingResult Save (global::Android.Gms.Common.Apis.IGoogleApiClient client, global::Android.Gms.Auth.Api.Credentials.Credential credential);
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials']/interface[@name='CredentialsApi']"
 	[global::Android.Runtime.Register ("com/google/android/gms/auth/api/credentials/CredentialsApi", DoNotGenerateAcw=true)]
 	[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 	internal partial class ICredentialsApiInvoker : global::Java.Lang.Object, global::Android.Gms.Auth.Api.Credentials.ICredentialsApi {

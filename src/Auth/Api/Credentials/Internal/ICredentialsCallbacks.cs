@@ -4,6 +4,19 @@ using Android.Runtime;
 namespace Android.Gms.Auth.Api.Credentials.Internal
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials.internal']/interface[@name='ICredentialsCallbacks']"
+	[global::Android.Runtime.Register ("com/google/android/gms/auth/api/credentials/internal/ICredentialsCallbacks", "", "Android.Gms.Auth.Api.Credentials.Internal.ICredentialsCallbacksInvoker")]
+	public partial interface ICredentialsCallbacks : global::Android.OS.IInterface {
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials.internal']/interface[@name='ICredentialsCallbacks']/method[@name='onCredentialResult' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.common.api.Status'] and parameter[2][@type='com.google.android.gms.auth.api.credentials.Credential']]"
+		[Register ("onCredentialResult", "(Lcom/google/android/gms/common/api/Status;Lcom/google/android/gms/auth/api/credentials/Credential;)V", "GetOnCredentialResult_Lcom_google_android_gms_common_api_Status_Lcom_google_android_gms_auth_api_credentials_Credential_Handler:Android.Gms.Auth.Api.Credentials.Internal.ICredentialsCallbacksInvoker, Android.Gms")]
+		void OnCredentialResult (global::Android.Gms.Common.Apis.Statuses status, global::Android.Gms.Auth.Api.Credentials.Credential credential);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials.internal']/interface[@name='ICredentialsCallbacks']/method[@name='onStatusResult' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.common.api.Status']]"
+		[Register ("onStatusResult", "(Lcom/google/android/gms/common/api/Status;)V", "GetOnStatusResult_Lcom_google_android_gms_common_api_Status_Handler:Android.Gms.Auth.Api.Credentials.Internal.ICredentialsCallbacksInvoker, Android.Gms")]
+		void OnStatusResult (global::Android.Gms.Common.Apis.Statuses status);
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.auth.api.credentials.internal']/interface[@name='ICredentialsCallbacks']"
 	[global::Android.Runtime.Register ("com/google/android/gms/auth/api/credentials/internal/ICredentialsCallbacks", DoNotGenerateAcw=true)]
 	[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 	internal partial class ICredentialsCallbacksInvoker : global::Java.Lang.Object, global::Android.Gms.Auth.Api.Credentials.Internal.ICredentialsCallbacks {
@@ -65,6 +78,27 @@ namespace Android.Gms.Auth.Api.Credentials.Internal
 		}
 #pragma warning restore 0169
 
+		IntPtr id_onCredentialResult_Lcom_google_android_gms_common_api_Status_Lcom_google_android_gms_auth_api_credentials_Credential_;
+		public unsafe void OnCredentialResult (global::Android.Gms.Common.Apis.Statuses status, global::Android.Gms.Auth.Api.Credentials.Credential credential)
+		{
+			if (id_onCredentialResult_Lcom_google_android_gms_common_api_Status_Lcom_google_android_gms_auth_api_credentials_Credential_ == IntPtr.Zero)
+				id_onCredentialResult_Lcom_google_android_gms_common_api_Status_Lcom_google_android_gms_auth_api_credentials_Credential_ = JNIEnv.GetMethodID (class_ref, "onCredentialResult", "(Lcom/google/android/gms/common/api/Status;Lcom/google/android/gms/auth/api/credentials/Credential;)V");
+			IntPtr native_status = JNIEnv.ToLocalJniHandle (status);
+			try {
+				IntPtr native_credential = JNIEnv.ToLocalJniHandle (credential);
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (native_status);
+					__args [1] = new JValue (native_credential);
+					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCredentialResult_Lcom_google_android_gms_common_api_Status_Lcom_google_android_gms_auth_api_credentials_Credential_, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_credential);
+				}
+			} finally {
+				JNIEnv.DeleteLocalRef (native_status);
+			}
+		}
+
 		static Delegate cb_onStatusResult_Lcom_google_android_gms_common_api_Status_;
 #pragma warning disable 0169
 		static Delegate GetOnStatusResult_Lcom_google_android_gms_common_api_Status_Handler ()
@@ -81,6 +115,21 @@ namespace Android.Gms.Auth.Api.Credentials.Internal
 			__this.OnStatusResult (status);
 		}
 #pragma warning restore 0169
+
+		IntPtr id_onStatusResult_Lcom_google_android_gms_common_api_Status_;
+		public unsafe void OnStatusResult (global::Android.Gms.Common.Apis.Statuses status)
+		{
+			if (id_onStatusResult_Lcom_google_android_gms_common_api_Status_ == IntPtr.Zero)
+				id_onStatusResult_Lcom_google_android_gms_common_api_Status_ = JNIEnv.GetMethodID (class_ref, "onStatusResult", "(Lcom/google/android/gms/common/api/Status;)V");
+			IntPtr native_status = JNIEnv.ToLocalJniHandle (status);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_status);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onStatusResult_Lcom_google_android_gms_common_api_Status_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_status);
+			}
+		}
 
 		static Delegate cb_asBinder;
 #pragma warning disable 0169

@@ -1,0 +1,48 @@
+using System;
+using Android.Runtime;
+
+namespace Android.Gms.Common.Apis
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.common.api']/interface[@name='PendingResult']"
+	[global::Android.Runtime.Register ("com/google/android/gms/common/api/PendingResult", "", "Android.Gms.Common.Apis.IPendingResultInvoker")]
+	public partial interface IPendingResult : IJavaObject {
+	}
+
+	[global::Android.Runtime.Register ("com/google/android/gms/common/api/PendingResult", DoNotGenerateAcw=true)]
+	internal partial class IPendingResultInvoker : global::Java.Lang.Object, global::Android.Gms.Common.Apis.IPendingResult {
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/google/android/gms/common/api/PendingResult");
+
+		IntPtr class_ref;
+
+		public IPendingResultInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.google.android.gms.common.api.PendingResult"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return this.class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IPendingResultInvoker); }
+		}
+	}
+}
