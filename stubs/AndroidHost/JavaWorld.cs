@@ -47,6 +47,7 @@ namespace AndroidHost
 			Define ("android/os/Binder", null, ["android/os/IBinder"]);
 			Define ("android/os/Parcelable", null, null);
 			Define ("android/os/Parcelable$Creator", null, null);
+			Gms.Define ();
 		}
 
 		JavaClass (string name, JavaClass super, JavaClass[] interfaces)
