@@ -11,6 +11,10 @@ public static class Host
 	public const string Credentials = "com/google/android/gms/auth/api/credentials/";
 	public const string StatusSig = "Lcom/google/android/gms/common/api/Status;";
 	public const string CredentialSig = "L" + Credentials + "Credential;";
+	// The Java methods that the example and tests call on managed implementations.
+	public const string Save = "save(Lcom/google/android/gms/common/api/GoogleApiClient;" + CredentialSig + ")Lcom/google/android/gms/common/api/PendingResult;";
+	public const string Check = "onCheckServerAuthorization(Ljava/lang/String;Ljava/util/Set;)Ljava/util/Map;";
+	public const string Upload = "onUploadServerAuthCode(Ljava/lang/String;Ljava/lang/String;)Z";
 
 	static Host ()
 	{
@@ -21,13 +25,13 @@ public static class Host
 			("asBinder()Landroid/os/IBinder;", (self, a) => JavaClass.Find ("android/os/Binder").New ("()V")));
 		// Grants each scope asked for to the id token; takes any code that is not empty.
 		JavaClass.Define ("example/JavaServerAuthCodeCallbacks", null, ["com/google/android/gms/common/api/GoogleApiClient$ServerAuthCodeCallbacks"],
-			("onCheckServerAuthorization(Ljava/lang/String;Ljava/util/Set;)Ljava/util/Map;", (self, a) => {
+			(Check, (self, a) => {
 				var granted = JavaClass.Find ("java/util/HashMap").New ("()V");
 				foreach (var scope in (a [1] as JavaInstance)? ["elements"] as List<object> ?? [])
 					granted.Call ("put(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;", scope, a [0]);
 				return granted;
 			}),
-			("onUploadServerAuthCode(Ljava/lang/String;Ljava/lang/String;)Z", (self, a) => !string.IsNullOrEmpty ((string) a [1])));
+			(Upload, (self, a) => !string.IsNullOrEmpty ((string) a [1])));
 	}
 
 	static object Log (JavaInstance self, string call, object[] args)
@@ -67,6 +71,17 @@ public static class Host
 	public static T New<T> (string className, string signature, params object[] args) where T : class, IJavaObject
 	{
 		return global::Java.Lang.Object.GetObject<T> (NewObject (className, signature, args), JniHandleOwnership.TransferLocalRef);
+	}
+
+	public static IGoogleApiClient NewClient ()
+	{
+		return New<IGoogleApiClient> ("com/google/android/gms/common/api/internal/LocalGoogleApiClient", "()V");
+	}
+
+	// Requests the credential of an account type through the library and awaits the result.
+	public static ICredentialRequestResult Request (ICredentialsApi api, IGoogleApiClient client, string accountType)
+	{
+		return Await<ICredentialRequestResult> (api.Request (client, New<CredentialRequest> (Credentials + "CredentialRequest", "(Ljava/lang/String;)V", accountType)));
 	}
 
 	public static Credential NewCredential (string id, string accountType)

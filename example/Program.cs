@@ -5,9 +5,7 @@ using Android.Gms.Common.Apis;
 using Android.Runtime;
 using Java.Util;
 
-const string ClientSig = "Lcom/google/android/gms/common/api/GoogleApiClient;";
-const string PendingSig = ")Lcom/google/android/gms/common/api/PendingResult;";
-var client = Host.New<IGoogleApiClient> ("com/google/android/gms/common/api/internal/LocalGoogleApiClient", "()V");
+var client = Host.NewClient ();
 var api = Host.CredentialsApi ();
 var google = Host.NewCredential ("ann@example.com", IdentityProviders.Google);
 var facebook = Host.NewCredential ("bob@example.com", IdentityProviders.Facebook);
@@ -17,7 +15,7 @@ foreach (var credential in new[] { google, facebook })
 	Console.WriteLine ($"save {credential}: {Host.Await<Statuses> (api.Save (client, credential))}");
 void Request (string accountType)
 {
-	var result = Host.Await<ICredentialRequestResult> (api.Request (client, Host.New<CredentialRequest> (Host.Credentials + "CredentialRequest", "(Ljava/lang/String;)V", accountType)));
+	var result = Host.Request (api, client, accountType);
 	Console.WriteLine ($"request {accountType}: {result.Credential?.ToString () ?? "null"} {result.Status}");
 }
 Request (IdentityProviders.Google);
@@ -30,7 +28,7 @@ Console.WriteLine ($"disableAutoSignIn: {status}");
 
 // Job 2: a managed ICredentialsApi that Java calls through its n_ handlers.
 var logging = new LoggingCredentialsApi (api);
-var pending = Host.CallJava (logging, "save(" + ClientSig + Host.CredentialSig + PendingSig, Host.Java (client), Host.Java (facebook));
+var pending = Host.CallJava (logging, Host.Save, Host.Java (client), Host.Java (facebook));
 Console.WriteLine ($"Java -> managed save: {Host.Await<Statuses> (Host.Managed<IPendingResult> (pending))}, log [{string.Join ("; ", logging.Log)}]");
 
 // Jobs 3 and 4: IdToken and DeleteRequest.
@@ -52,14 +50,12 @@ Console.WriteLine ($".NET -> Java callbacks: [{string.Join ("; ", Host.JavaLog (
 
 // Job 7: server-auth-code callbacks both ways, with a null scope set too.
 var scopes = new[] { Host.NewScope ("https://www.googleapis.com/auth/drive"), Host.NewScope ("profile") };
-const string Check = "onCheckServerAuthorization(Ljava/lang/String;Ljava/util/Set;)Ljava/util/Map;";
-const string Upload = "onUploadServerAuthCode(Ljava/lang/String;Ljava/lang/String;)Z";
 var managedAuth = new ManagedServerAuthCodeCallbacks ();
 var javaSet = JavaSet<Scope>.ToLocalJniHandle (scopes);
-Console.WriteLine ($"Java -> managed check: {AndroidHost.JavaClass.ToJavaString (Host.CallJava (managedAuth, Check, "token-1", AndroidHost.References.Get (javaSet)))}");
+Console.WriteLine ($"Java -> managed check: {AndroidHost.JavaClass.ToJavaString (Host.CallJava (managedAuth, Host.Check, "token-1", AndroidHost.References.Get (javaSet)))}");
 JNIEnv.DeleteLocalRef (javaSet);
-Console.WriteLine ($"Java -> managed check, null set: {AndroidHost.JavaClass.ToJavaString (Host.CallJava (managedAuth, Check, "token-1", null))}");
-Console.WriteLine ($"Java -> managed upload: {Host.CallJava (managedAuth, Upload, "token-1", "code-1")}, empty code: {Host.CallJava (managedAuth, Upload, "token-1", "")}");
+Console.WriteLine ($"Java -> managed check, null set: {AndroidHost.JavaClass.ToJavaString (Host.CallJava (managedAuth, Host.Check, "token-1", null))}");
+Console.WriteLine ($"Java -> managed upload: {Host.CallJava (managedAuth, Host.Upload, "token-1", "code-1")}, empty code: {Host.CallJava (managedAuth, Host.Upload, "token-1", "")}");
 var javaAuth = Host.New<IGoogleApiClientServerAuthCodeCallbacks> ("example/JavaServerAuthCodeCallbacks", "()V");
 Console.WriteLine ($".NET -> Java check: {javaAuth.OnCheckServerAuthorization ("token-1", scopes)}");
 Console.WriteLine ($".NET -> Java check, null set: {javaAuth.OnCheckServerAuthorization ("token-1", null)}");

@@ -8,33 +8,26 @@ using Xunit;
 
 public class JobTests
 {
-	const string ClientSig = "Lcom/google/android/gms/common/api/GoogleApiClient;";
-	readonly IGoogleApiClient client = Host.New<IGoogleApiClient> ("com/google/android/gms/common/api/internal/LocalGoogleApiClient", "()V");
+	readonly IGoogleApiClient client = Host.NewClient ();
 	readonly ICredentialsApi api = Host.CredentialsApi ();
-
-	ICredentialRequestResult Request (string accountType)
-	{
-		var request = Host.New<CredentialRequest> (Host.Credentials + "CredentialRequest", "(Ljava/lang/String;)V", accountType);
-		return Host.Await<ICredentialRequestResult> (api.Request (client, request));
-	}
 
 	[Fact]
 	public void CredentialsApiSavesRequestsDeletesAndDisablesAutoSignIn ()
 	{
 		var credential = Host.NewCredential ("ann@example.com", "https://id.example.com");
 		Assert.Equal ("Status(0)", Host.Await<Statuses> (api.Save (client, credential)).ToString ());
-		var result = Request ("https://id.example.com");
+		var result = Host.Request (api, client, "https://id.example.com");
 		Assert.Equal ("ann@example.com (https://id.example.com)", result.Credential.ToString ());
 		Assert.Equal ("Status(0)", result.Status.ToString ());
 		Assert.Equal ("Status(0)", Host.Await<Statuses> (api.Delete (client, credential)).ToString ());
-		Assert.Null (Request ("https://id.example.com").Credential);
+		Assert.Null (Host.Request (api, client, "https://id.example.com").Credential);
 		Assert.Equal ("Status(0)", Host.Await<Statuses> (api.DisableAutoSignIn (client)).ToString ());
 	}
 
 	[Fact]
 	public void NothingSavedGivesNullCredentialAndFailures ()
 	{
-		var result = Request (IdentityProviders.Google);
+		var result = Host.Request (api, client, IdentityProviders.Google);
 		Assert.Null (result.Credential);
 		Assert.Equal ("Status(13)", result.Status.ToString ());
 		var absent = Host.NewCredential ("ann@example.com", IdentityProviders.Google);
@@ -46,8 +39,8 @@ public class JobTests
 	{
 		Host.Await<Statuses> (api.Save (client, Host.NewCredential ("ann@example.com", IdentityProviders.Google)));
 		Host.Await<Statuses> (api.Save (client, Host.NewCredential ("bob@example.com", IdentityProviders.Facebook)));
-		Assert.Equal ("ann@example.com (https://accounts.google.com)", Request (IdentityProviders.Google).Credential.ToString ());
-		Assert.Equal ("bob@example.com (https://www.facebook.com)", Request (IdentityProviders.Facebook).Credential.ToString ());
+		Assert.Equal ("ann@example.com (https://accounts.google.com)", Host.Request (api, client, IdentityProviders.Google).Credential.ToString ());
+		Assert.Equal ("bob@example.com (https://www.facebook.com)", Host.Request (api, client, IdentityProviders.Facebook).Credential.ToString ());
 	}
 
 	[Fact]
@@ -55,10 +48,10 @@ public class JobTests
 	{
 		var logging = new LoggingCredentialsApi (api);
 		var credential = Host.NewCredential ("ann@example.com", IdentityProviders.Google);
-		var pending = Host.CallJava (logging, "save(" + ClientSig + Host.CredentialSig + ")Lcom/google/android/gms/common/api/PendingResult;", Host.Java (client), Host.Java (credential));
+		var pending = Host.CallJava (logging, Host.Save, Host.Java (client), Host.Java (credential));
 		Assert.Equal ("Status(0)", Host.Await<Statuses> (Host.Managed<IPendingResult> (pending)).ToString ());
 		Assert.Equal (["save ann@example.com (https://accounts.google.com)"], logging.Log);
-		Assert.Same (credential, Request (IdentityProviders.Google).Credential);
+		Assert.Same (credential, Host.Request (api, client, IdentityProviders.Google).Credential);
 	}
 
 	[Fact]
@@ -102,15 +95,13 @@ public class JobTests
 	[Fact]
 	public void ServerAuthCodeCallbacksWorkBothWays ()
 	{
-		const string Check = "onCheckServerAuthorization(Ljava/lang/String;Ljava/util/Set;)Ljava/util/Map;";
-		const string Upload = "onUploadServerAuthCode(Ljava/lang/String;Ljava/lang/String;)Z";
 		var scopes = new[] { Host.NewScope ("profile") };
 		var managed = new ManagedServerAuthCodeCallbacks ();
 		var set = JavaSet<Scope>.ToLocalJniHandle (scopes);
-		Assert.Equal ("{profile=token-1}", AndroidHost.JavaClass.ToJavaString (Host.CallJava (managed, Check, "token-1", AndroidHost.References.Get (set))));
+		Assert.Equal ("{profile=token-1}", AndroidHost.JavaClass.ToJavaString (Host.CallJava (managed, Host.Check, "token-1", AndroidHost.References.Get (set))));
 		JNIEnv.DeleteLocalRef (set);
-		Assert.Equal ("{}", AndroidHost.JavaClass.ToJavaString (Host.CallJava (managed, Check, "token-1", null)));
-		Assert.Equal ([true, false], new[] { Host.CallJava (managed, Upload, "token-1", "code-1"), Host.CallJava (managed, Upload, "token-1", "") });
+		Assert.Equal ("{}", AndroidHost.JavaClass.ToJavaString (Host.CallJava (managed, Host.Check, "token-1", null)));
+		Assert.Equal ([true, false], new[] { Host.CallJava (managed, Host.Upload, "token-1", "code-1"), Host.CallJava (managed, Host.Upload, "token-1", "") });
 
 		var java = Host.New<IGoogleApiClientServerAuthCodeCallbacks> ("example/JavaServerAuthCodeCallbacks", "()V");
 		Assert.Equal ("{profile=token-1}", java.OnCheckServerAuthorization ("token-1", scopes).ToString ());
